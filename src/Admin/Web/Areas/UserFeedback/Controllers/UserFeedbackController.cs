@@ -1,0 +1,42 @@
+namespace Admin.Web.Areas.UserFeedback.Controllers
+{
+    using Microsoft.AspNetCore.Mvc;
+    using Sellerix.Storage.Web.JqGrid.Rcl.Models;
+    using Sellerix.UserFeedbacks.DAL.Models;
+    using Sellerix.UserFeedbacks.DAL.Repository.NpgsqlEF;
+    using Sellerix.UserFeedbacks.Web.Rcl.Models;
+
+    [Area("UserFeedback")]
+    public class UserFeedbackController : Controller
+    {
+        private readonly UserFeedbackContext _context;
+
+        public UserFeedbackController(UserFeedbackContext context)
+        {
+            _context = context;
+        }
+
+        /// <summary>
+        /// The feedback log; status is "all", empty or a FeedbackStatus name.
+        /// </summary>
+        [HttpGet]
+        public IActionResult Index(string status, int? page)
+        {
+            var feedbacks = _context.UserFeedbacks.AsQueryable();
+            if (!string.IsNullOrEmpty(status) && status != "all")
+            {
+                var clientLogStatus = (int)Enum.Parse<FeedbackStatus>(status);
+                feedbacks = feedbacks.Where(x => x.ClientLogStatus == clientLogStatus);
+            }
+            var search = new SearchFeedbackModel { Status = status };
+            search.Set();
+            return View(new SearchFeedbackGroupModel(search, Grid(feedbacks, page)));
+        }
+
+        [HttpPost]
+        public IActionResult Index(SearchFeedbackModel model) => RedirectToAction("Index", new { model.Status });
+
+        private JqWebGridModel<UserFeedbackJqModel> Grid(IQueryable<UserFeedback> feedbacks, int? page) =>
+            new(feedbacks.OrderByDescending(x => x.Created).AsEnumerable().Select(x => new UserFeedbackJqModel(x, page)), page, Request.Query);
+    }
+}

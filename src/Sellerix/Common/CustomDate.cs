@@ -1,0 +1,7 @@
+namespace Sellerix.Common
+{
+    public static class CustomDate
+    {
+        public static DateTime DateTimeFromSeconds(long seconds) => DateTime.UnixEpoch.AddSeconds(seconds);
+    }
+}

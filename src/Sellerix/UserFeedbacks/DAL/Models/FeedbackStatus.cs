@@ -1,0 +1,9 @@
+namespace Sellerix.UserFeedbacks.DAL.Models
+{
+    public enum FeedbackStatus
+    {
+        New,
+        Read,
+        Closed
+    }
+}
