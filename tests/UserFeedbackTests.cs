@@ -60,4 +60,25 @@ public class UserFeedbackTests : IClassFixture<WebApplicationFactory<Program>>
         Assert.Contains("?UserId=1&amp;Page=2", page);
         Assert.Contains("?Status=all&amp;page=1", page);
     }
+
+    [Fact]
+    public async Task DetailsShowsOnlyThatUsersFeedback()
+    {
+        Insert(2, 7);
+        Insert(1, 8);
+        var page = await _client.GetStringAsync(Log + "/Details/1?UserId=7&Page=2");
+        Assert.Contains("M7.2.", page);
+        Assert.DoesNotContain("M8.1.", page);
+    }
+
+    [Fact]
+    public async Task DeleteRemovesTheRowAndReturnsToItsPage()
+    {
+        Insert(2);
+        var id = _context.UserFeedbacks.Single(x => x.Message == "M1.1.").Id;
+        var delete = await _client.GetAsync($"{Log}/Delete/{id}?Page=2");
+        Assert.Equal(Log + "?page=2", delete.Headers.Location.OriginalString);
+        Assert.Equal(["M1.2."], _context.UserFeedbacks.Select(x => x.Message));
+        Assert.Equal(delete.Headers.Location, (await _client.GetAsync($"{Log}/Delete/{id}?Page=2")).Headers.Location);
+    }
 }

@@ -1,6 +1,7 @@
 namespace Admin.Web.Areas.UserFeedback.Controllers
 {
     using Microsoft.AspNetCore.Mvc;
+    using Microsoft.EntityFrameworkCore;
     using Sellerix.Storage.Web.JqGrid.Rcl.Models;
     using Sellerix.UserFeedbacks.DAL.Models;
     using Sellerix.UserFeedbacks.DAL.Repository.NpgsqlEF;
@@ -35,6 +36,17 @@ namespace Admin.Web.Areas.UserFeedback.Controllers
 
         [HttpPost]
         public IActionResult Index(SearchFeedbackModel model) => RedirectToAction("Index", new { model.Status });
+
+        /// <summary>
+        /// One user's feedback history.
+        /// </summary>
+        public IActionResult Details(long userId, int? page) => View("History", Grid(_context.UserFeedbacks.Where(x => x.UserId == userId), page));
+
+        public IActionResult Delete(long id, int? page)
+        {
+            _context.UserFeedbacks.Where(x => x.Id == id).ExecuteDelete();
+            return RedirectToAction("Index", new { page });
+        }
 
         private JqWebGridModel<UserFeedbackJqModel> Grid(IQueryable<UserFeedback> feedbacks, int? page) =>
             new(feedbacks.OrderByDescending(x => x.Created).AsEnumerable().Select(x => new UserFeedbackJqModel(x, page)), page, Request.Query);

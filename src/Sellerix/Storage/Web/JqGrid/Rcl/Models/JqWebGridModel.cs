@@ -18,7 +18,7 @@ namespace Sellerix.Storage.Web.JqGrid.Rcl.Models
     public class JqWebGridModel<T> : JqWebGridModel
     {
         /// <summary>
-        /// Searches, sorts and pages the rows as the query's searchField, searchString, sidx and sord ask.
+        /// Searches, sorts and pages (up to the last page) the rows as the query's searchField, searchString, sidx and sord ask.
         /// </summary>
         public JqWebGridModel(IEnumerable<T> rows, int? page, IQueryCollection query)
         {
@@ -32,7 +32,7 @@ namespace Sellerix.Storage.Web.JqGrid.Rcl.Models
                 rows = query["sord"] == "desc" ? rows.OrderByDescending(row => sort.GetValue(row)) : rows.OrderBy(row => sort.GetValue(row));
             var all = rows.Cast<object>().ToList();
             PageCount = (all.Count + PageSize - 1) / PageSize;
-            Rows = all.Skip(((page ?? 1) - 1) * PageSize).Take(PageSize).ToList();
+            Rows = all.Skip((Math.Min(page ?? 1, PageCount) - 1) * PageSize).Take(PageSize).ToList();
         }
     }
 }
