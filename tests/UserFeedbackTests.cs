@@ -17,6 +17,7 @@ public class UserFeedbackTests : IClassFixture<WebApplicationFactory<Program>>
         _client = factory.CreateClient(new() { AllowAutoRedirect = false });
         _context = new UserFeedbackContext();
         _context.UserFeedbacks.ExecuteDelete();
+        _context.Settings.ExecuteDelete();
     }
 
     private void Insert(int count, long userId = 1)
@@ -80,5 +81,26 @@ public class UserFeedbackTests : IClassFixture<WebApplicationFactory<Program>>
         Assert.Equal(Log + "?page=2", delete.Headers.Location.OriginalString);
         Assert.Equal(["M1.2."], _context.UserFeedbacks.Select(x => x.Message));
         Assert.Equal(delete.Headers.Location, (await _client.GetAsync($"{Log}/Delete/{id}?Page=2")).Headers.Location);
+    }
+
+    [Fact]
+    public async Task SettingsAreSavedAndShown()
+    {
+        var post = await Post("/UserFeedback/Settings", ("EmailAddress", "ops@example.com"), ("EmailHost", "mail.example.com"), ("EmailPort", "2525"),
+            ("EmailEnableSsl", "true"), ("EmailUserName", "ops"), ("EmailPwd", "secret"), ("EmailSubject", "New feedback"), ("EmailBody", "Body text"));
+        Assert.Equal("/UserFeedback/Settings", post.Headers.Location.OriginalString);
+        var page = await _client.GetStringAsync("/UserFeedback/Settings");
+        var at = new[] { "ops@example.com", "mail.example.com", "2525", "checked", "\"ops\"", "New feedback", "Body text" }.Select(value => page.IndexOf(value)).ToList();
+        Assert.DoesNotContain(-1, at);
+        Assert.Equal(at.Order(), at);
+        Assert.Equal("secret", _context.Settings.Single().EmailPwd);
+    }
+
+    [Fact]
+    public async Task SettingsRefuseAPortOutOfRange()
+    {
+        var page = await (await Post("/UserFeedback/Settings", ("EmailHost", "mail.example.com"), ("EmailPort", "70000"))).Content.ReadAsStringAsync();
+        Assert.Contains("must be between 0 and 65535", page);
+        Assert.Empty(_context.Settings);
     }
 }

@@ -9,6 +9,7 @@ namespace Sellerix.UserFeedbacks.DAL.Repository.NpgsqlEF
         public static string ConnectionString { get; set; }
 
         public DbSet<UserFeedback> UserFeedbacks { get; set; }
+        public DbSet<FeedbackSetting> Settings { get; set; }
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder) => optionsBuilder.UseNpgsql(ConnectionString);
     }
