@@ -35,17 +35,17 @@ namespace Sellerix.UserFeedbacks.Web.Rcl.Models
         {
         }
 
-        public UserFeedbackJqModel(UserFeedback userClient, int? page, bool isBackToUser = false)
+        public UserFeedbackJqModel(UserFeedback userFeedback, int? page, bool isBackToUser = false)
         {
             // Created is stored as seconds and converted to DateTime for display.
-            Created = CustomDate.DateTimeFromSeconds(userClient.Created);
-            Id = userClient.Id;
-            UserId = userClient.UserId;
-            Email = userClient.Email;
+            Created = CustomDate.DateTimeFromSeconds(userFeedback.Created);
+            Id = userFeedback.Id;
+            UserId = userFeedback.UserId;
+            Email = userFeedback.Email;
             // ClientLogStatus is cast straight to FeedbackStatus; an undefined number still casts
             // and shows as its number.
-            Status = (FeedbackStatus)userClient.ClientLogStatus;
-            Message = userClient.Message;
+            Status = (FeedbackStatus)userFeedback.ClientLogStatus;
+            Message = userFeedback.Message;
             Page = page;
         }
 
