@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.Net;
 
 namespace Sellerix.UserFeedbacks.Web.Rcl.Models
 {
@@ -18,7 +19,7 @@ namespace Sellerix.UserFeedbacks.Web.Rcl.Models
         public string EmailHost { get; set; }
 
         [Display(Name = "Email port")]
-        [Range(0, 65535)]
+        [Range(IPEndPoint.MinPort, IPEndPoint.MaxPort)]
         public int EmailPort { get; set; }
 
         [Display(Name = "Email enable ssl/tsl")]
